@@ -17,6 +17,84 @@ namespace SDK3000Lib
     public interface _DSDK3000
     {
         /// <summary>
+        /// The properties keep the DispIds 1 to 37 that AxSDK3000 gives them. The four colours are
+        /// OLE colours (0x00BBGGRR).
+        /// </summary>
+        [DispId(1)]
+        int ToHeight { get; set; }
+        [DispId(2)]
+        int ToWidth { get; set; }
+        [DispId(3)]
+        int ToWeight { get; set; }
+        [DispId(4)]
+        int ToSpacing { get; set; }
+        [DispId(5)]
+        bool ToItalic { get; set; }
+        [DispId(6)]
+        bool ToUnderline { get; set; }
+        [DispId(7)]
+        bool ToStrikeOut { get; set; }
+        [DispId(8)]
+        uint ToBkColor { get; set; }
+        [DispId(9)]
+        uint ToTextColor { get; set; }
+        [DispId(10)]
+        string ToFaceName { get; set; }
+        [DispId(11)]
+        int DoHeight { get; set; }
+        [DispId(12)]
+        int DoWidth { get; set; }
+        [DispId(13)]
+        int DoWeight { get; set; }
+        [DispId(14)]
+        int DoSpacing { get; set; }
+        [DispId(15)]
+        bool DoItalic { get; set; }
+        [DispId(16)]
+        bool DoUnderline { get; set; }
+        [DispId(17)]
+        bool DoStrikeOut { get; set; }
+        [DispId(18)]
+        uint DoBkColor { get; set; }
+        [DispId(19)]
+        uint DoTextColor { get; set; }
+        [DispId(20)]
+        string DoFaceName { get; set; }
+        [DispId(21)]
+        bool ToShow { get; set; }
+        [DispId(22)]
+        int ToLeft { get; set; }
+        [DispId(23)]
+        int ToTop { get; set; }
+        [DispId(24)]
+        bool ToTransparent { get; set; }
+        [DispId(25)]
+        string ToText { get; set; }
+        [DispId(26)]
+        bool DoShow { get; set; }
+        [DispId(27)]
+        int DoLeft { get; set; }
+        [DispId(28)]
+        int DoTop { get; set; }
+        [DispId(29)]
+        bool DoTransparent { get; set; }
+        [DispId(30)]
+        int Brightness { get; set; }
+        [DispId(31)]
+        int Contrast { get; set; }
+        [DispId(32)]
+        int Hue { get; set; }
+        [DispId(33)]
+        int Saturation { get; set; }
+        [DispId(34)]
+        int Sharpness { get; set; }
+        [DispId(35)]
+        int FrameRate { get; set; }
+        [DispId(36)]
+        int VideoSource { get; set; }
+        [DispId(37)]
+        bool FastSwitchSource { get; set; }
+        /// <summary>
         /// With PreserveSig, the bool is the control's own result and a false return raises no
         /// exception, so callers must check it.
         /// </summary>
@@ -142,4 +220,23 @@ namespace SDK3000Lib
 
     [ComVisible(false)]
     public delegate void _DSDK3000Events_ShowClipboardPicEventHandler();
+
+    /// <summary>
+    /// The coclass interface: a client writes new SDK3000() and gets an SDK3000Class.
+    /// </summary>
+    [ComImport, Guid("8C228E93-79DA-48D1-B4BF-C11836F00200"), CoClass(typeof(SDK3000Class))]
+    public interface SDK3000 : _DSDK3000, _DSDK3000Events_Event
+    {
+    }
+
+    /// <summary>
+    /// The managed side of _DSDK3000Events. The runtime creates the event provider named here when
+    /// a client subscribes on the COM object.
+    /// </summary>
+    [ComVisible(false), ComEventInterface(typeof(_DSDK3000Events), typeof(_DSDK3000Events_EventProvider))]
+    public interface _DSDK3000Events_Event
+    {
+        event _DSDK3000Events_DblClickEventHandler DblClick;
+        event _DSDK3000Events_ShowClipboardPicEventHandler ShowClipboardPic;
+    }
 }
