@@ -277,9 +277,7 @@ namespace SDK3000Lib.Stubs
 
         public bool StopIOAlertIn()
         {
-            bool was = ioAlertIn;
-            ioAlertIn = false;
-            return was;
+            return SwitchOff(ref ioAlertIn);
         }
 
         public bool EnableMotionDetect(string pAreaMap, int nSizeOfMap, int nPersistTime, int procCallBack)
@@ -290,9 +288,7 @@ namespace SDK3000Lib.Stubs
 
         public bool DisableMotionDetect()
         {
-            bool was = motionDetect;
-            motionDetect = false;
-            return was;
+            return SwitchOff(ref motionDetect);
         }
 
         public bool EnableCapSourceStream(int nVideoFieldType, int procCallBack)
@@ -303,8 +299,16 @@ namespace SDK3000Lib.Stubs
 
         public bool DisableCapSourceStream()
         {
-            bool was = capSourceStream;
-            capSourceStream = false;
+            return SwitchOff(ref capSourceStream);
+        }
+
+        /// <summary>
+        /// Turns a state off and tells whether it was on.
+        /// </summary>
+        private static bool SwitchOff(ref bool state)
+        {
+            bool was = state;
+            state = false;
             return was;
         }
 
