@@ -181,8 +181,8 @@ namespace SDK3000Lib
         }
 
         /// <summary>
-        /// This runs the cleanup in Finalize now and then stops the garbage collector from running
-        /// it a second time.
+        /// This runs the cleanup in Finalize now. Finalize is a plain method that the garbage
+        /// collector never runs, so GC.SuppressFinalize has nothing to stop here.
         /// </summary>
         public void Dispose()
         {
