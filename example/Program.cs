@@ -32,6 +32,11 @@ namespace AxSDK3000Lib.Example
 
         public static int Main(string[] args)
         {
+            if (args.Length != 1)
+            {
+                Console.WriteLine("Usage: Example.exe output-folder");
+                return 2;
+            }
             string folder = Directory.CreateDirectory(args[0]).FullName;
             AxSDK3000 video = new AxSDK3000();
             try

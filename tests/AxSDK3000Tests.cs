@@ -32,6 +32,12 @@ namespace SDK3000Lib.Tests
         }
 
         [Fact]
+        public void TheExampleWithoutAnOutputFolderPrintsItsUsage()
+        {
+            Assert.Equal(2, Program.Main(new string[0]));
+        }
+
+        [Fact]
         public void BeforeAttaching_EveryMemberThrowsNamingItselfAndTheKind()
         {
             AxSDK3000 detached = new AxSDK3000();
