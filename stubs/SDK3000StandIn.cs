@@ -178,10 +178,7 @@ namespace SDK3000Lib.Stubs
 
         public bool GetOneVideoCompressor(int nIndex, ref string bstrComp)
         {
-            if (nIndex < 0 || nIndex >= compressors.Length)
-                return false;
-            bstrComp = compressors[nIndex];
-            return true;
+            return GetOne(compressors, nIndex, ref bstrComp);
         }
 
         public bool GetCurVideoCompressor(ref int pnCurComp)
@@ -206,9 +203,17 @@ namespace SDK3000Lib.Stubs
 
         public bool GetOneAudioCaptureDev(int nIndex, ref string bstrAudioDev)
         {
-            if (nIndex < 0 || nIndex >= audioDevices.Length)
+            return GetOne(audioDevices, nIndex, ref bstrAudioDev);
+        }
+
+        /// <summary>
+        /// Gives the name at nIndex, or false when there is none.
+        /// </summary>
+        private static bool GetOne(string[] names, int nIndex, ref string name)
+        {
+            if (nIndex < 0 || nIndex >= names.Length)
                 return false;
-            bstrAudioDev = audioDevices[nIndex];
+            name = names[nIndex];
             return true;
         }
 
