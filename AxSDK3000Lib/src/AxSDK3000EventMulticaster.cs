@@ -19,15 +19,13 @@ namespace AxSDK3000Lib
 
     public virtual void DblClick()
     {
-      EventArgs c = new EventArgs();
       // Passes the wrapper as sender, so form handlers see the control they subscribed to.
-      this.parent.RaiseOnDblClick(this.parent, c);
+      this.parent.RaiseOnDblClick(this.parent, new EventArgs());
     }
 
     public virtual void ShowClipboardPic()
     {
-      EventArgs c = new EventArgs();
-      this.parent.RaiseOnShowClipboardPic(this.parent, c);
+      this.parent.RaiseOnShowClipboardPic(this.parent, new EventArgs());
     }
   }
 }

@@ -63,7 +63,7 @@ namespace SDK3000Lib
             // HRESULT throws here. m_ConnectionPoint then stays null, and the next add call tries
             // Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            m_ConnectionPoint = (IConnectionPoint)point;
+            m_ConnectionPoint = point;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -80,12 +80,10 @@ namespace SDK3000Lib
                     Init();
                 }
                 _DSDK3000Events_SinkHelper sink = new _DSDK3000Events_SinkHelper();
-                int pdwCookie = 0;
                 // Every delegate gets its own sink and its own Advise cookie, so removing one
                 // handler never affects the others. The delegate is stored after Advise. An event
                 // that arrives in between finds a null delegate and is dropped.
-                m_ConnectionPoint.Advise(sink, out pdwCookie);
-                sink.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_DblClickDelegate = value;
                 m_aEventSinkHelpers.Add(sink);
             }
@@ -136,9 +134,7 @@ namespace SDK3000Lib
                     Init();
                 }
                 _DSDK3000Events_SinkHelper sink = new _DSDK3000Events_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(sink, out pdwCookie);
-                sink.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 sink.m_ShowClipboardPicDelegate = value;
                 m_aEventSinkHelpers.Add(sink);
             }
