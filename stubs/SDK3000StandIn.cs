@@ -30,11 +30,9 @@ namespace SDK3000Lib.Stubs
         private string captureFile;
         private int curCompressor;
         private int curAudioDevice;
-        private bool ioAlertOutHigh;
         private bool ioAlertIn;
         private bool motionDetect;
         private bool capSourceStream;
-        private bool picMessage;
 
         public SDK3000StandIn(int cards, string[] compressors, string[] audioDevices, int videoStandard = 0, int fieldFrequency = 50)
         {
@@ -266,11 +264,7 @@ namespace SDK3000Lib.Stubs
             return true;
         }
 
-        public bool IOAlertOut(bool bHighLevel)
-        {
-            ioAlertOutHigh = bHighLevel;
-            return true;
-        }
+        public bool IOAlertOut(bool bHighLevel) { return true; }
 
         public bool InitIOAlertIn(int procCallBack) { return true; }
 
@@ -317,11 +311,7 @@ namespace SDK3000Lib.Stubs
             return was;
         }
 
-        public bool EnablePicMessage(bool bPicMessage, int ProcPicMessage)
-        {
-            picMessage = bPicMessage;
-            return true;
-        }
+        public bool EnablePicMessage(bool bPicMessage, int ProcPicMessage) { return true; }
 
         public void AboutBox()
         {
